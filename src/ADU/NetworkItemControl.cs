@@ -66,6 +66,31 @@ namespace ADU
             pb_forget_password.Visible = false;
       
         }
+
+        private unsafe void btn_net_item_connect_Click(object sender, EventArgs e)
+        {
+            String ssidStr = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(new IntPtr(this.ssid));
+            String typedPassword = null;
+            if (encryption != 48 && String.IsNullOrEmpty(this.password))
+            {
+                NetworkPasswordForm passwordForm = new NetworkPasswordForm(ssidStr, encryption == 49 ? "WEP" : (encryption == 50 ? "WPA" : "WPA2"));
+                if (passwordForm.ShowDialog() != DialogResult.OK)
+                    return;
+                typedPassword = passwordForm.password;
+            }
+            if (!parentNetworkForm.Bridge(ssidStr, encryption == 48 ? "" : (typedPassword ?? this.password)) || typedPassword == null)
+                return;
+            String filepath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\ADU\WIFI";
+            Directory.CreateDirectory(Path.GetDirectoryName(filepath));
+            File.AppendAllText(filepath, ssidStr + "\t" + typedPassword + "\n");
+            this.password = typedPassword;
+            pb_forget_password.Visible = true;
+        }
+
+        private unsafe void btn_net_item_disconnect_Click(object sender, EventArgs e)
+        {
+            parentNetworkForm.Unbridge(System.Runtime.InteropServices.Marshal.PtrToStringAnsi(new IntPtr(this.ssid)));
+        }
       
     }
 }

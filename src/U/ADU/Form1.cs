@@ -124,7 +124,7 @@ namespace ADU
             {
                 ServicePointManager.Expect100Continue = true;
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-                HttpWebRequest httpWebRequest = (HttpWebRequest)HttpWebRequest.Create("https://www.vendor.example/wordpress/wp-admin/admin-ajax.php?action=tt_edition&plat=windows&ver=20210701");
+                HttpWebRequest httpWebRequest = (HttpWebRequest)HttpWebRequest.Create(Module1.UpdateUrl);
                 httpWebRequest.Method = "GET";
                 httpWebRequest.ContentType = "application/json";
                 HttpWebResponse response = (HttpWebResponse)httpWebRequest.GetResponse();
@@ -147,7 +147,7 @@ namespace ADU
                 }
                 if (MessageBox.Show("A new version of the Air Direct Utility is available. To proceed with the update, press ok; select cancel to update later.", "New Update Available", MessageBoxButtons.OKCancel, MessageBoxIcon.Question).Equals(DialogResult.OK))
                 {
-                    updatePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + updateInfo.Substring(updateInfo.LastIndexOf("/") + 1);
+                    updatePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), updateInfo.Substring(updateInfo.LastIndexOf("/") + 1));
                     DialogResult downloadResult = new DownloadForm(updateInfo, updatePath).ShowDialog();
                     if (downloadResult.Equals(DialogResult.Abort))
                     {
@@ -246,12 +246,49 @@ namespace ADU
             Process.Start("https://www.vendor.example/single-faq/what-are-the-best-practices-for-connecting-to-wi-fi-at-an-event-space/");
         }
 
+        private void refreshADUConnectionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            refreshADUConnectionToolStripMenuItem.Enabled = false;
+            Delegate_Driver_Refresh_Finished_Instance = new Delegate_Thread_Monitor(MainForm_Driver_Refresh_Finished);
+            Thread thread1 = new Thread(new ThreadStart(doRefreshProcess));
+            thread1.IsBackground = true;
+            thread1.Start();
+        }
+
+        private void MainForm_Driver_Refresh_Finished(string unused)
+        {
+            refreshADUConnectionToolStripMenuItem.Enabled = true;
+        }
+
+        private void softDiagToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show(MainForm_Diagnostics_Report(), "Software Diagnostics", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private void btnDiag_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            MessageBox.Show(MainForm_Diagnostics_Report(), "Software Diagnostics", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private string MainForm_Diagnostics_Report()
+        {
+            bool serviceFound = File.Exists(Path.Combine(Application.StartupPath, "UsbService64.exe"));
+            string report = "USB service (UsbService64.exe): " + (serviceFound ? "found" : "not found beside ADU.exe") + "\n";
+            report += "Remote USB device: " + (serviceFound && connectEltimaDevice() ? "connected" : "not connected") + "\n";
+            string contents = Module1.Request("status");
+            if (contents == "")
+                return report + "Air Direct at " + Module1.DeviceAddress + ": no answer";
+            JObject statusObject = JObject.Parse(contents);
+            return report + "Air Direct at " + Module1.DeviceAddress + ": answering\nMode: " + statusObject.GetValue("mode")
+                + "\nFirmware: " + statusObject.GetValue("firmware") + "\nRegion: " + statusObject.GetValue("region");
+        }
+
         //Eltima tasks
         #region EltimaTasks
         bool addEltimaDevice()
         {
-            String appPath = Application.StartupPath + "\\UsbService64.exe";
-            Process process = startProcess("\"" + appPath + "\"", "add-remote-device 192.168.90.1:11002");
+            String appPath = Path.Combine(Application.StartupPath, "UsbService64.exe");
+            Process process = startProcess(appPath, "add-remote-device " + Module1.DeviceAddress + ":11002");
             String result = process.StandardOutput.ReadToEnd();
             process.WaitForExit();
             process.Close();
@@ -264,8 +301,8 @@ namespace ADU
 
         bool connectEltimaDevice()
         {
-            String appPath = Application.StartupPath + "\\UsbService64.exe";
-            Process process = startProcess("\"" + appPath + "\"", "connect-remote-device 192.168.90.1:11002 --auto-reconnect");
+            String appPath = Path.Combine(Application.StartupPath, "UsbService64.exe");
+            Process process = startProcess(appPath, "connect-remote-device " + Module1.DeviceAddress + ":11002 --auto-reconnect");
             String result = process.StandardOutput.ReadToEnd();
             process.WaitForExit();
             process.Close();
@@ -278,8 +315,8 @@ namespace ADU
 
         bool disconnectEltimaDevice()
         {
-            String appPath = Application.StartupPath + "\\UsbService64.exe";
-            Process process = startProcess("\"" + appPath + "\"", "disconnect-remote-device 192.168.90.1:11002");
+            String appPath = Path.Combine(Application.StartupPath, "UsbService64.exe");
+            Process process = startProcess(appPath, "disconnect-remote-device " + Module1.DeviceAddress + ":11002");
             String result = process.StandardOutput.ReadToEnd();
             process.WaitForExit();
             process.Close();
@@ -863,6 +900,57 @@ namespace ADU
             this.Monitor_Thread = thread1;
             this.Monitor_Thread.IsBackground = true;
             this.Monitor_Thread.Start();
+        }
+
+        private void MainForm_Thread_Monitor_ThreadMain()
+        {
+            while (true)
+            {
+                string contents = Module1.Request("status");
+                if (IsHandleCreated)
+                    BeginInvoke(Delegate_Thread_Monitor_Instance, new object[] { contents });
+                Module1.Sleep(2000);
+            }
+        }
+
+        private void MainForm_Thread_Monitor_UpdateMainForm(string status)
+        {
+            if (Ignore_Monitor_Thread)
+                return;
+            if (status == "")
+            {
+                if (!ignoreDisconnect)
+                    MainForm_Setup_Disconnected();
+                return;
+            }
+            ignoreDisconnect = false;
+            JObject statusObject = JObject.Parse(status);
+            int mode = statusObject.GetValue("mode").ToString().Equals("USB") ? 2 : 1;
+            Curr_Wifi = statusObject.GetValue("wifi").ToString();
+            lbl_mode_usb_curr_wifi.Text = Curr_Wifi == "" ? "none" : Curr_Wifi;
+            Current_Region = statusObject.GetValue("region").ToString();
+            if (mode != Current_Mode)
+            {
+                Current_Mode = mode;
+                MainForm_Hide_All();
+                if (mode == 2)
+                    MainForm_Show_USB();
+                else
+                    MainForm_Show_APP();
+            }
+            if (mode == 2)
+            {
+                btn_wifi.Enabled = true;
+                showFirmwareUpdateIfNecessary(statusObject.GetValue("firmware").ToString());
+            }
+        }
+
+        private void MainForm_Show_Update_Dialog()
+        {
+            if (Update_Shown)
+                return;
+            Update_Shown = true;
+            MessageBox.Show("A firmware update is available for your Air Direct.", "Firmware Update Available", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private void MainForm_Thread_Monitor_Stop()
