@@ -19,7 +19,7 @@ namespace ADU.Tests
     public static class Ui
     {
         private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
-        private static readonly HashSet<Form> answered = new HashSet<Form>();
+        private static readonly Dictionary<Form, DateTime> answered = new Dictionary<Form, DateTime>();
         public static readonly List<string> Seen = new List<string>();   // "caption: text" of each dialog
         public static Func<Form, bool> Answer;                            // true: handled; else closed with OK
 
@@ -80,9 +80,18 @@ namespace ADU.Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (!form.Modal || !form.Visible || answered.Contains(form))
+                if (!form.Modal || !form.Visible)
                     continue;
-                answered.Add(form);
+                if (answered.ContainsKey(form))
+                {
+                    if (DateTime.Now - answered[form] > TimeSpan.FromSeconds(10))
+                    {
+                        Seen.Add("left open: " + form.Text);
+                        form.DialogResult = DialogResult.Cancel;
+                    }
+                    continue;
+                }
+                answered[form] = DateTime.Now;
                 FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 Seen.Add(form.Text + ": " + (text == null ? "" : text.GetValue(form)));
                 form.BeginInvoke(new Action(() =>
@@ -91,6 +100,11 @@ namespace ADU.Tests
                         form.DialogResult = DialogResult.OK;
                 }));
             }
+        }
+
+        public static Process StartStub(string script, string args)
+        {
+            return Process.Start(new ProcessStartInfo("python3", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, script) + " " + args) { UseShellExecute = false });
         }
 
         public static T Get<T>(object target, string name)
@@ -139,7 +153,7 @@ namespace ADU.Tests
 
         public Box Start()
         {
-            process = Process.Start(new ProcessStartInfo("python3", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "airdirect.py") + " " + Address + " " + stateFile + " 1") { UseShellExecute = false });
+            process = Ui.StartStub("airdirect.py", Address + " " + stateFile + " 1");
             Ui.Pump(() => Module1.Request("status") != "");
             return this;
         }
@@ -147,7 +161,10 @@ namespace ADU.Tests
         public void Dispose()
         {
             if (process != null && !process.HasExited)
+            {
                 process.Kill();
+                process.WaitForExit();
+            }
             process = null;
         }
     }

@@ -131,6 +131,7 @@ namespace ADU
                 Stream stream = response.GetResponseStream();
                 StreamReader streamReader = new StreamReader(stream, Encoding.UTF8);
                 string contents = streamReader.ReadToEnd();
+                response.Close();
                 string updatePath;
                 JObject responseObject = JObject.Parse(contents);
                 string status = responseObject.GetValue("status").ToString();
