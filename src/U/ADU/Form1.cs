@@ -268,7 +268,7 @@ namespace ADU
 
         private void btnDiag_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            MessageBox.Show(MainForm_Diagnostics_Report(), "Software Diagnostics", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            softDiagToolStripMenuItem_Click(sender, e);
         }
 
         private string MainForm_Diagnostics_Report()
