@@ -31,7 +31,7 @@ namespace ADU
             }
             pb_forget_password.Visible = false;
          
-             string filepath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\ADU\WIFI";
+             string filepath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\ADU\WIFI";
             if (File.Exists(filepath))
             {
                 String wifiListStr = File.ReadAllText(filepath);
@@ -49,7 +49,7 @@ namespace ADU
 
         private unsafe void pb_forget_password_Click(object sender, EventArgs e)
         {
-            String filepath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\ADU\WIFI";
+            String filepath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\ADU\WIFI";
             if (File.Exists(filepath))
             {
                 String wifiListStr = File.ReadAllText(filepath);
@@ -80,7 +80,7 @@ namespace ADU
             }
             if (!parentNetworkForm.Bridge(ssidStr, encryption == 48 ? "" : (typedPassword ?? this.password)) || typedPassword == null)
                 return;
-            String filepath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\ADU\WIFI";
+            String filepath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\ADU\WIFI";
             Directory.CreateDirectory(Path.GetDirectoryName(filepath));
             File.AppendAllText(filepath, ssidStr + "\t" + typedPassword + "\n");
             this.password = typedPassword;

@@ -1,4 +1,6 @@
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -43,6 +45,7 @@ namespace ADU.Tests
         {
             Ui.Run(() =>
             {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");   // the dot groups thousands there
                 Module1.DeviceAddress = "127.0.0.39";
                 MainForm form = new MainForm();
                 foreach (string firmware in new[] { "2.623", "2.625", "not a version" })
@@ -88,9 +91,14 @@ namespace ADU.Tests
                     Ui.Click(form, "softDiagToolStripMenuItem");
                     box.Dispose();
                     Ui.Call(form, "btnDiag_LinkClicked", form, null);
+                    string service = Path.Combine(Application.StartupPath, "UsbService64.exe");
+                    File.Move(service, service + ".away");
+                    try { Ui.Click(new MainForm(), "softDiagToolStripMenuItem"); }
+                    finally { File.Move(service + ".away", service); }
                     Assert.Equal(new[] {
                         "Software Diagnostics: USB service (UsbService64.exe): found\nRemote USB device: connected\nAir Direct at 127.0.0.33: answering\nMode: USB\nFirmware: 2.623\nRegion: US",
-                        "Software Diagnostics: USB service (UsbService64.exe): found\nRemote USB device: connected\nAir Direct at 127.0.0.33: no answer" }, Ui.Seen);
+                        "Software Diagnostics: USB service (UsbService64.exe): found\nRemote USB device: connected\nAir Direct at 127.0.0.33: no answer",
+                        "Software Diagnostics: USB service (UsbService64.exe): not found beside ADU.exe\nRemote USB device: not connected\nAir Direct at 127.0.0.33: no answer" }, Ui.Seen);
                 }
             });
         }

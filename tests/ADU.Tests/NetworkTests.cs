@@ -79,7 +79,7 @@ namespace ADU.Tests
         [Fact]
         public void PasswordIsAskedCheckedSavedAndForgotten()
         {
-            string wifiFile = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\ADU\WIFI";
+            string wifiFile = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\ADU\WIFI";
             string saved = File.Exists(wifiFile) ? File.ReadAllText(wifiFile) : null;
             try
             {

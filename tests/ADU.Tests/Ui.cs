@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -55,6 +56,7 @@ namespace ADU.Tests
             {
                 Seen.Clear();
                 Answer = null;
+                Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
                 try { test(); } catch (Exception e) { failure = e; }
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                     form.Dispose();

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Runtime.CompilerServices;
@@ -289,6 +290,7 @@ namespace ADU
         bool addEltimaDevice()
         {
             String appPath = Path.Combine(Application.StartupPath, "UsbService64.exe");
+            if (!File.Exists(appPath)) { return false; }
             Process process = startProcess(appPath, "add-remote-device " + Module1.DeviceAddress + ":11002");
             String result = process.StandardOutput.ReadToEnd();
             process.WaitForExit();
@@ -303,6 +305,7 @@ namespace ADU
         bool connectEltimaDevice()
         {
             String appPath = Path.Combine(Application.StartupPath, "UsbService64.exe");
+            if (!File.Exists(appPath)) { return false; }
             Process process = startProcess(appPath, "connect-remote-device " + Module1.DeviceAddress + ":11002 --auto-reconnect");
             String result = process.StandardOutput.ReadToEnd();
             process.WaitForExit();
@@ -317,6 +320,7 @@ namespace ADU
         bool disconnectEltimaDevice()
         {
             String appPath = Path.Combine(Application.StartupPath, "UsbService64.exe");
+            if (!File.Exists(appPath)) { return false; }
             Process process = startProcess(appPath, "disconnect-remote-device " + Module1.DeviceAddress + ":11002");
             String result = process.StandardOutput.ReadToEnd();
             process.WaitForExit();
@@ -860,8 +864,8 @@ namespace ADU
         {
             try
             {
-                int latestFirmVer = Convert.ToInt32(Convert.ToSingle("2.623") * 1000f);
-                int currFirmVer = Convert.ToInt32(Convert.ToSingle(currVerStr) * 1000f);
+                int latestFirmVer = Convert.ToInt32(Convert.ToSingle("2.623", CultureInfo.InvariantCulture) * 1000f);
+                int currFirmVer = Convert.ToInt32(Convert.ToSingle(currVerStr, CultureInfo.InvariantCulture) * 1000f);
 
                 if ((currFirmVer % 2) != (latestFirmVer % 2))
                 {
