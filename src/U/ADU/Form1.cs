@@ -276,7 +276,7 @@ namespace ADU
         {
             bool serviceFound = File.Exists(Path.Combine(Application.StartupPath, "UsbService64.exe"));
             string report = "USB service (UsbService64.exe): " + (serviceFound ? "found" : "not found beside ADU.exe") + "\n";
-            report += "Remote USB device: " + (serviceFound && connectEltimaDevice() ? "connected" : "not connected") + "\n";
+            report += "Remote USB device: " + (connectEltimaDevice() ? "connected" : "not connected") + "\n";
             string contents = Module1.Request("status");
             if (contents == "")
                 return report + "Air Direct at " + Module1.DeviceAddress + ": no answer";
