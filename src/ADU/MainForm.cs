@@ -247,9 +247,9 @@ namespace ADU
         {
             refreshADUConnectionToolStripMenuItem.Enabled = false;
             Delegate_Driver_Refresh_Finished_Instance = new Delegate_Thread_Monitor(MainForm_Driver_Refresh_Finished);
-            Thread thread1 = new Thread(new ThreadStart(doRefreshProcess));
-            thread1.IsBackground = true;
-            thread1.Start();
+            Thread refreshThread = new Thread(new ThreadStart(doRefreshProcess));
+            refreshThread.IsBackground = true;
+            refreshThread.Start();
         }
 
         private void MainForm_Driver_Refresh_Finished(string unused)
@@ -351,7 +351,6 @@ namespace ADU
             MainForm_Thread_Monitor_Stop();
             if (Monitor_Thread != null) { Monitor_Thread.Abort(); };
 
-            IContainer components = this.components;
             if (components != null)
             {
                 components.Dispose();
@@ -409,10 +408,9 @@ namespace ADU
             // 
             // menuStrip1
             // 
-            System.Windows.Forms.ToolStripItem[] toolStripItems3 = new System.Windows.Forms.ToolStripItem[2];
-            toolStripItems3[0] = this.aDUToolStripMenuItem;
-            toolStripItems3[1] = this.helpToolStripMenuItem;
-            this.menuStrip1.Items.AddRange(toolStripItems3);
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.aDUToolStripMenuItem,
+            this.helpToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(464, 24);
@@ -421,12 +419,11 @@ namespace ADU
             // 
             // aDUToolStripMenuItem
             // 
-            System.Windows.Forms.ToolStripItem[] toolStripItems4 = new System.Windows.Forms.ToolStripItem[4];
-            toolStripItems4[0] = this.aboutADUToolStripMenuItem;
-            toolStripItems4[1] = this.preferencesToolStripMenuItem;
-            toolStripItems4[2] = this.toolStripSeparator1;
-            toolStripItems4[3] = this.quitADUToolStripMenuItem;
-            this.aDUToolStripMenuItem.DropDownItems.AddRange(toolStripItems4);
+            this.aDUToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.aboutADUToolStripMenuItem,
+            this.preferencesToolStripMenuItem,
+            this.toolStripSeparator1,
+            this.quitADUToolStripMenuItem});
             this.aDUToolStripMenuItem.Name = "aDUToolStripMenuItem";
             this.aDUToolStripMenuItem.Size = new System.Drawing.Size(43, 20);
             this.aDUToolStripMenuItem.Text = "ADU";
@@ -462,14 +459,13 @@ namespace ADU
             // 
             // helpToolStripMenuItem
             // 
-            System.Windows.Forms.ToolStripItem[] toolStripItems5 = new System.Windows.Forms.ToolStripItem[6];
-            toolStripItems5[0] = this.softDiagToolStripMenuItem;
-            toolStripItems5[1] = this.airDirectFAQToolStripMenuItem;
-            toolStripItems5[2] = this.airDirectSetupVideosToolStripMenuItem;
-            toolStripItems5[3] = this.checkForUpdatesToolStripMenuItem;
-            toolStripItems5[4] = this.guideToolStripMenuItem;
-            toolStripItems5[5] = this.refreshADUConnectionToolStripMenuItem;
-            this.helpToolStripMenuItem.DropDownItems.AddRange(toolStripItems5);
+            this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.softDiagToolStripMenuItem,
+            this.airDirectFAQToolStripMenuItem,
+            this.airDirectSetupVideosToolStripMenuItem,
+            this.checkForUpdatesToolStripMenuItem,
+            this.guideToolStripMenuItem,
+            this.refreshADUConnectionToolStripMenuItem});
             this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
             this.helpToolStripMenuItem.Size = new System.Drawing.Size(44, 20);
             this.helpToolStripMenuItem.Text = "Help";
@@ -873,9 +869,8 @@ namespace ADU
                     return;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             { 
-                string m = ex.Message;
                 return; 
             }
         }
@@ -887,17 +882,13 @@ namespace ADU
             addEltimaDevice();
             Module1.Sleep(1500);
             connectEltimaDevice();
-            object[] objArray1 = new object[1];
-            objArray1[0] = "";
-            base.BeginInvoke(Delegate_Driver_Refresh_Finished_Instance, objArray1);
-            return;
+            base.BeginInvoke(Delegate_Driver_Refresh_Finished_Instance, new object[] { "" });
         }
 
         private void MainForm_Thread_Monitor_Start()
         {
             this.Delegate_Thread_Monitor_Instance = new Delegate_Thread_Monitor(this.MainForm_Thread_Monitor_UpdateMainForm);
-            Thread thread1 = new Thread(new ThreadStart(this.MainForm_Thread_Monitor_ThreadMain));
-            this.Monitor_Thread = thread1;
+            this.Monitor_Thread = new Thread(new ThreadStart(this.MainForm_Thread_Monitor_ThreadMain));
             this.Monitor_Thread.IsBackground = true;
             this.Monitor_Thread.Start();
         }
