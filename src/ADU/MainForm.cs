@@ -158,7 +158,7 @@ namespace ADU
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 MessageBox.Show("The Air Direct Utility is unable to connect to the server. If you are currently connected to the Air Direct network, switch to a Wi-Fi network with internet access and try again.", "Unable to Connect to Server", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
